@@ -1,0 +1,24 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using EvreTix.BLL;
+using EvreTix.Common;
+/// <summary>
+/// Guide page that only checks access and login.
+/// </summary>
+public class manage_3Dmanage_InfoGuid : System.Web.UI.Page
+{
+    protected HtmlHead Head1;
+    protected HtmlForm formGuide;
+
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        function.AccessRulo();
+        B_Admin b = new B_Admin();
+        b.CheckIsLogin();
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using EvreTix.Common;
+
+public partial class manage_3Dmanage_WareGuide : System.Web.UI.Page
+{
+    public manage_3Dmanage_WareGuide()
+    {
+
+    }
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        function.AccessRulo();
+        new EvreTix.BLL.B_Admin().CheckIsLogin();
+    }
+}

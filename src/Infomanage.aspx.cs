@@ -91,15 +91,15 @@ public class manage_3Dmanage_Infomanage : System.Web.UI.Page
             // generated.
             dbll.GetDeleteALL();
         }
-        // When auto-create is unchecked nothing is saved, not even the settings.
+        // The settings are saved either way; only the booth generation depends on auto-create.
         if (AutoCreate.Checked)
         {
             int i = dbll.getnum();
             if (minfo.Boothnum >= i)
             {
-                // Adds only the missing booths, numbered from Boothstart. Example: start 100,
-                // wanted 10, existing 4 gives names prefix+100 to prefix+105, six new booths.
-                for (int j = minfo.Boothstart; j <= minfo.Boothnum + minfo.Boothstart - i - 1; j++)
+                // Adds only the missing booths, numbered on after the existing ones. Example: start
+                // 100, wanted 10, existing 4 gives names prefix+104 to prefix+109, six new booths.
+                for (int j = minfo.Boothstart + i; j <= minfo.Boothnum + minfo.Boothstart - 1; j++)
                 {
                     M_Dbooth mboo = new M_Dbooth();
                     mboo.DboothName = minfo.BootNametop + j;
@@ -117,10 +117,10 @@ public class manage_3Dmanage_Infomanage : System.Web.UI.Page
                 // existing and 10 wanted removes 2.
                 dbll.getDelNum(i - minfo.Boothnum);
             }
-            if (dinfo.InsertUpdate(minfo))
-            {
-                Page.RegisterStartupScript("", "<script>alert('操作成功!');location.href='Infomanage.aspx';</script>");
-            }
+        }
+        if (dinfo.InsertUpdate(minfo))
+        {
+            Page.RegisterStartupScript("", "<script>alert('操作成功!');location.href='Infomanage.aspx';</script>");
         }
     }
 }

@@ -76,7 +76,7 @@ namespace EvreTix.Tests
             return Send((HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + Site.Port + "/manage/" + path), null);
         }
 
-        /// <summary>Posts the last page back; fields are name, value pairs.</summary>
+        /// <summary>Posts the last page back; fields are name, value pairs, a null value leaves the field out.</summary>
         public string Post(params string[] fields)
         {
             var form = new Dictionary<string, string>();
@@ -98,7 +98,7 @@ namespace EvreTix.Tests
             var request = (HttpWebRequest)WebRequest.Create(Url);
             request.Method = "POST";
             request.ContentType = "application/x-www-form-urlencoded";
-            return Send(request, Encoding.UTF8.GetBytes(string.Join("&", form.Select(f => f.Key + "=" + HttpUtility.UrlEncode(f.Value)))));
+            return Send(request, Encoding.UTF8.GetBytes(string.Join("&", form.Where(f => f.Value != null).Select(f => f.Key + "=" + HttpUtility.UrlEncode(f.Value)))));
         }
 
         static string Attr(string attributes, string name)

@@ -104,7 +104,7 @@ public class manage_3Dmanage_Waremanage : System.Web.UI.Page
     {
         string Id = souchtable.Text;
         string key = souchkey.Text;
-        Response.Redirect("Waremanage.aspx?souchtype=" + Id+"&key="+Server.UrlDecode(key));
+        Response.Redirect("Waremanage.aspx?souchtype=" + Id+"&key="+Server.UrlEncode(key));
     }
     public void Page_list(DataTable Cll, string order)
     {

@@ -16,5 +16,17 @@ namespace EvreTix.BLL
         public int GetInsert(M_Duser m) { return SqlHelper.Insert("ZL_Duser", m, "Duserid"); }
         public bool GetUpdate(M_Duser m) { return SqlHelper.Update("ZL_Duser", m, "Duserid") > 0; }
         public void GetDeleteDuid(int duid) { SqlHelper.Execute("DELETE FROM ZL_Duser WHERE Duid=@p0", duid); }
+
+        /// <summary>The users with that Dislogin, their ZL_User id as column userid, with their UserName.</summary>
+        public DataTable GetViewUser(int dislogin)
+        {
+            return SqlHelper.Query("SELECT d.*, d.Duid AS userid, u.UserName FROM ZL_Duser d LEFT JOIN ZL_User u ON u.UserID=d.Duid WHERE d.Dislogin=@p0", dislogin);
+        }
+
+        /// <summary>The booths that user owns.</summary>
+        public DataTable GetDbooth(string userid)
+        {
+            return SqlHelper.Query("SELECT Dboothid, DboothName FROM ZL_Dbooth WHERE DboothUserid=@p0", DataConverter.CLng(userid));
+        }
     }
 }

@@ -1,3 +1,6 @@
+using System.IO;
+using System.Net;
+using System.Threading;
 using Xunit;
 
 namespace EvreTix.Tests
@@ -5,6 +8,9 @@ namespace EvreTix.Tests
     [Collection("site")]
     public class SignInTests
     {
+        readonly Site site;
+        public SignInTests(Site site) { this.site = site; }
+
         [Fact]
         public void PageAskedForWithoutSigningInLandsOnLogin()
         {
@@ -45,6 +51,27 @@ namespace EvreTix.Tests
             Assert.Contains("SceneManage.aspx", b.Get("3Dmanage/boothGuide.aspx"));
             Assert.Contains("Waremanage.aspx", b.Get("3Dmanage/WareGuide.aspx"));
             Assert.Contains("src='x&#39;&lt;1.jpg'", b.Get("3Dmanage/Localizer.aspx?img=x'%3C1.jpg"));
+        }
+
+        [Fact]
+        public void ManageIPLetsOnlyTheListedAddressesIn()
+        {
+            string config = Path.Combine(site.Web, "web.config"), text = File.ReadAllText(config);
+            try
+            {
+                File.WriteAllText(config, text.Replace("value=\"\"", "value=\"10.9.9.9\""));
+                Thread.Sleep(2000);
+                var e = Assert.Throws<WebException>(() => new Browser().Get("Login.aspx"));
+                Assert.Equal(HttpStatusCode.Forbidden, ((HttpWebResponse)e.Response).StatusCode);
+                File.WriteAllText(config, text.Replace("value=\"\"", "value=\"10.9.9.9, 127.0.0.1\""));
+                Thread.Sleep(2000);
+                Assert.Contains("AdminPassword", new Browser().Get("Login.aspx"));
+            }
+            finally
+            {
+                File.WriteAllText(config, text);
+                Thread.Sleep(2000);
+            }
         }
     }
 }

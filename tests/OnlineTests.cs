@@ -29,7 +29,7 @@ namespace EvreTix.Tests
         [Fact]
         public void ProductsAreListedFoundAndDeleted()
         {
-            site.Db("INSERT INTO ZL_Node (NodeName) VALUES ('lights'); INSERT INTO ZL_User (UserName) VALUES ('seller');"
+            site.Db("DELETE FROM ZL_Dbooth WHERE DboothUserid=0; INSERT INTO ZL_Node (NodeName) VALUES ('lights'); INSERT INTO ZL_User (UserName) VALUES ('seller');"
                 + "INSERT INTO ZL_Dbooth (DboothName, DboothUserid) SELECT 'seller-booth', UserID FROM ZL_User WHERE UserName='seller';"
                 + "INSERT INTO ZL_Product (ProName, Proinfo, NodeID, UserID) SELECT 'Lamp C++', 'bright', (SELECT MAX(NodeID) FROM ZL_Node), UserID FROM ZL_User WHERE UserName='seller';"
                 + "INSERT INTO ZL_Product (ProName, Proinfo) VALUES ('Chair', 'wooden seat')");

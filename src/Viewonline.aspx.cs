@@ -41,11 +41,14 @@ public class manage_3Dmanage_Viewonline : System.Web.UI.Page
             if (duid > 0)
             {
                 DataTable dusertb = duser.Select_Where("Duid=" + duid + "", "*", "");
-                int userid = DataConverter.CLng(dusertb.Rows[0]["Duserid"]);
-                M_Duser muser = duser.GetSelect(userid);
-                muser.Dislogin = 0;
-                duser.GetUpdate(muser);
-                Response.Write("<script>alert('剔除成功!');location.href='Viewonline.aspx';</script>");
+                if (dusertb.Rows.Count > 0)
+                {
+                    int userid = DataConverter.CLng(dusertb.Rows[0]["Duserid"]);
+                    M_Duser muser = duser.GetSelect(userid);
+                    muser.Dislogin = 0;
+                    duser.GetUpdate(muser);
+                    Response.Write("<script>alert('剔除成功!');location.href='Viewonline.aspx';</script>");
+                }
             }
         }
         DataTable Cll = dull.GetViewUser(1);

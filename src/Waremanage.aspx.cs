@@ -159,10 +159,11 @@ public class manage_3Dmanage_Waremanage : System.Web.UI.Page
         {
             Nextpage.Enabled = true;
         }
-        Toppage.Text = "<a href=?Currentpage=0>" + "首页" + "</a>";
-        Nextpage.Text = "<a href=?Currentpage=" + intShanyChang + ">" + "上一页" + "</a>";
-        Downpage.Text = "<a href=?Currentpage=" + intNextPage + ">" + "下一页" + "</a>";
-        Endpage.Text = "<a href=?Currentpage=" + intEndpage + ">" + "尾页" + "</a>";
+        string souch = "&souchtype=" + DataConverter.CLng(Request.QueryString["souchtype"]) + "&key=" + Server.UrlEncode(Request.QueryString["key"]);
+        Toppage.Text = "<a href=?Currentpage=0" + souch + ">" + "首页" + "</a>";
+        Nextpage.Text = "<a href=?Currentpage=" + intShanyChang + souch + ">" + "上一页" + "</a>";
+        Downpage.Text = "<a href=?Currentpage=" + intNextPage + souch + ">" + "下一页" + "</a>";
+        Endpage.Text = "<a href=?Currentpage=" + intEndpage + souch + ">" + "尾页" + "</a>";
         Nowpage.Text = _CurrentPageconut.ToString();
         PageSize.Text = ff.ToString(); //显示总页数
         pagess.Text = PAGE.PageSize.ToString();

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace EvreTix.Tests
@@ -51,6 +52,13 @@ namespace EvreTix.Tests
             Assert.Contains("操作成功", b.Get("3Dmanage/Waremanage.aspx?menu=delete&id=" + chair));
             Assert.Equal("0", site.Db("SELECT COUNT(*) FROM ZL_Product WHERE ID=" + chair));
             Assert.DoesNotContain("Chair", b.Html);
+
+            site.Db("INSERT INTO ZL_Product (ProName) VALUES ('Table'); WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i+1 FROM n WHERE i<15) INSERT INTO ZL_Product (ProName) SELECT 'Book C++' FROM n");
+            b.Get("3Dmanage/Waremanage.aspx");
+            b.Post("souchtable", "0", "souchkey", "C++", "souchok", "搜索");
+            b.Get("3Dmanage/Waremanage.aspx" + Regex.Match(b.Html, "<a href=([^>]*)>下一页").Groups[1].Value);
+            Assert.Contains("Lamp C++", b.Html);
+            Assert.DoesNotContain("Table", b.Html);
         }
     }
 }

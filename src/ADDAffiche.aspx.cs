@@ -85,7 +85,7 @@ public class manage_3Dmanage_ADDAffiche : System.Web.UI.Page
         }
         else
         {
-            maff.DendTime = DataConverter.CDate(DendTime.Text); ;
+            maff.DendTime = DataConverter.CDate(DendTime.Text);
         }
 
         maff.DafficheContent = DafficheContent.Text;

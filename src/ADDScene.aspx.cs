@@ -6,17 +6,13 @@ using System.Data;
 
 public partial class manage_3Dmanage_ADDScene : System.Web.UI.Page
 {
-    public manage_3Dmanage_ADDScene()
-    {
-
-    }
     private int id;
     B_Dscene ds = new B_Dscene();
     M_Dscene mds = new M_Dscene();
     B_Admin admin = new B_Admin();
     protected void Page_Load(object sender, EventArgs e)
     {
-        EvreTix.Common.function.AccessRulo();
+        function.AccessRulo();
         admin.CheckIsLogin();
 
         if (!this.Page.IsPostBack)

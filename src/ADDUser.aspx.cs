@@ -8,10 +8,6 @@ using EvreTix.Common;
 
 public partial class manage_3Dmanage_ADDUser : System.Web.UI.Page
 {
-    public manage_3Dmanage_ADDUser()
-    {
-
-    }
     B_Duser duser = new B_Duser();
     M_Duser Muser = new M_Duser();
     B_User user = new B_User();
@@ -22,7 +18,7 @@ public partial class manage_3Dmanage_ADDUser : System.Web.UI.Page
     B_Admin admin = new B_Admin();
     protected void Page_Load(object sender, EventArgs e)
     {
-        EvreTix.Common.function.AccessRulo();
+        function.AccessRulo();
         admin.CheckIsLogin();
         if (!IsPostBack)
         {

@@ -3,10 +3,6 @@ using EvreTix.Common;
 
 public partial class manage_3Dmanage_WareGuide : System.Web.UI.Page
 {
-    public manage_3Dmanage_WareGuide()
-    {
-
-    }
     protected void Page_Load(object sender, EventArgs e)
     {
         function.AccessRulo();

@@ -74,7 +74,7 @@ public class manage_3Dmanage_boothManage : System.Web.UI.Page
         Repeater1.DataBind();
         Allnum.Text = Cll.DefaultView.Count.ToString();
         // 绑定分页链接属性
-        int ff = PAGE.PageCount;;  //获取总页数
+        int ff = PAGE.PageCount;  //获取总页数
         int intShanyChang = _CurrentPageconut - 1;
         int intNextPage = _CurrentPageconut + 1;
         int intEndpage = ff;

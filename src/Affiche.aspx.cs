@@ -72,19 +72,17 @@ public class manage_3Dmanage_Affiche : System.Web.UI.Page
     public void Page_list(DataTable Cll, string order)
     {
 
-        int page; int t = 0;
+        int page;
         // A posted page drop-down takes priority over the CurrentPage query value; a missing query
         // value converts to 0.
         if (Request.Form["DropDownList1"] != null)
         {
-            t = Convert.ToInt32(Request.Form["DropDownList1"]);
+            page = Convert.ToInt32(Request.Form["DropDownList1"]);
         }
         else
         {
-            t = Convert.ToInt32(Request.QueryString["CurrentPage"]);
+            page = Convert.ToInt32(Request.QueryString["CurrentPage"]);
         }
-        page = t;
-
         // Page 0 or below (including the "first page" link, which passes 0) is shown as page 1.
         if (page <= 0) page = 1;
         PagedDataSource pd = new PagedDataSource();//创建对像 
@@ -96,14 +94,14 @@ public class manage_3Dmanage_Affiche : System.Web.UI.Page
         Repeater1.DataSource = pd;
         Repeater1.DataBind();
         Allnum.Text = Cll.DefaultView.Count.ToString();
-        int tn = pd.PageCount;
+        int pageCount = pd.PageCount;
         int Up = page - 1;
         int Down = page + 1;
-        int End = tn;
+        int End = pageCount;
         // On the last page, or past it, "next" points at the last page and is disabled.
-        if (tn <= page)
+        if (pageCount <= page)
         {
-            Down = tn;
+            Down = pageCount;
             Downpage.Enabled = false;
         }
         else
@@ -125,13 +123,13 @@ public class manage_3Dmanage_Affiche : System.Web.UI.Page
         Downpage.Text = "<a href=?Currentpage=" + Down + ">下一页</a>";//下一页
         Endpage.Text = "<a href=?Currentpage=" + End + ">尾页</a>";
         Nowpage.Text = page.ToString();
-        PageSize.Text = tn.ToString();
+        PageSize.Text = pageCount.ToString();
         pagess.Text = pd.PageSize.ToString();
         // Items are added only on the first request, so postbacks do not add the page numbers
         // again.
         if (!Page.IsPostBack)
         {
-            for (int currpage = 1; currpage <= tn; currpage++)
+            for (int currpage = 1; currpage <= pageCount; currpage++)
             {
                 DropDownList1.Items.Add(currpage.ToString());//循环当前页数
             }

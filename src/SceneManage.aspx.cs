@@ -46,20 +46,19 @@ public class manage_3Dmanage_SceneManage : System.Web.UI.Page
 
     public void Page_list(DataTable Cll, string order)
     {
-        int CurrentPageconut=0;
+        int intCurrentPage=0;
         //获取页数
         if (Request.Form["DropDownList1"] != null)
         {
-            CurrentPageconut = Convert.ToInt32(Request.Form["DropDownList1"]);
+            intCurrentPage = Convert.ToInt32(Request.Form["DropDownList1"]);
         }
         else
         {
-            CurrentPageconut = Convert.ToInt32(Request.QueryString["CurrentPage"]);
+            intCurrentPage = Convert.ToInt32(Request.QueryString["CurrentPage"]);
         }
-        int _CurrentPageconut = CurrentPageconut;
-        if (_CurrentPageconut <= 0)
+        if (intCurrentPage <= 0)
         {
-            _CurrentPageconut = 1;
+            intCurrentPage = 1;
         }
 
         PagedDataSource PAGE = new PagedDataSource();
@@ -67,29 +66,29 @@ public class manage_3Dmanage_SceneManage : System.Web.UI.Page
         PAGE.DataSource = Cll.DefaultView;
         PAGE.AllowPaging = true;
         PAGE.PageSize = 15;
-        PAGE.CurrentPageIndex = _CurrentPageconut - 1;
+        PAGE.CurrentPageIndex = intCurrentPage - 1;
 
         //绑定PageList
         Repeater1.DataSource = PAGE;
         Repeater1.DataBind();
         Allnum.Text = Cll.DefaultView.Count.ToString();
         // 绑定分页链接属性
-        int ff = PAGE.PageCount;  //获取总页数
-        int intShanyChang = _CurrentPageconut - 1;
-        int intNextPage = _CurrentPageconut + 1;
-        int intEndpage = ff;
-        if (ff <= _CurrentPageconut)
+        int intPageCount = PAGE.PageCount;  //获取总页数
+        int intPrevPage = intCurrentPage - 1;
+        int intNextPage = intCurrentPage + 1;
+        int intEndpage = intPageCount;
+        if (intPageCount <= intCurrentPage)
         {
-            intNextPage = ff;
+            intNextPage = intPageCount;
             Downpage.Enabled = false;
         }
         else
         {
             Downpage.Enabled = true;
         }
-        if (intShanyChang <= 0)
+        if (intPrevPage <= 0)
         {
-            intShanyChang = 0;
+            intPrevPage = 0;
             Nextpage.Enabled = false;
         }
         else
@@ -97,16 +96,16 @@ public class manage_3Dmanage_SceneManage : System.Web.UI.Page
             Nextpage.Enabled = true;
         }
         Toppage.Text = "<a href=?Currentpage=0>" + "首页" + "</a>";
-        Nextpage.Text = "<a href=?Currentpage=" + intShanyChang + ">" + "上一页" + "</a>";
+        Nextpage.Text = "<a href=?Currentpage=" + intPrevPage + ">" + "上一页" + "</a>";
         Downpage.Text = "<a href=?Currentpage=" + intNextPage + ">" + "下一页" + "</a>";
         Endpage.Text = "<a href=?Currentpage=" + intEndpage + ">" + "尾页" + "</a>";
-        Nowpage.Text = _CurrentPageconut.ToString();
-        PageSize.Text = ff.ToString(); //显示总页数
+        Nowpage.Text = intCurrentPage.ToString();
+        PageSize.Text = intPageCount.ToString(); //显示总页数
         pagess.Text = PAGE.PageSize.ToString();
         if (!(this.Page.IsPostBack))
         {
             //下拉框的数目等于总页数 
-            for (int i = 1; i <= ff; i++)
+            for (int i = 1; i <= intPageCount; i++)
             {
                 DropDownList1.Items.Add(i.ToString());
             }

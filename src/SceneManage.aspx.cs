@@ -30,9 +30,9 @@ public class manage_3Dmanage_SceneManage : System.Web.UI.Page
         function.AccessRulo();
         B_Admin badmin = new B_Admin();
         badmin.CheckIsLogin();
-        string Id = string.IsNullOrEmpty(Request.QueryString["menu"]) ? "" : Request.QueryString["menu"].ToString();
+        string menu = string.IsNullOrEmpty(Request.QueryString["menu"]) ? "" : Request.QueryString["menu"].ToString();
         int DSceneid;
-        if (Id == "del")
+        if (menu == "del")
         {
             DSceneid = DataConverter.CLng(Request.QueryString["id"]);
             if (dsc.GetDelete(DSceneid))

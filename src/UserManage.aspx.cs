@@ -35,9 +35,9 @@ public class manage_3Dmanage_UserManage : System.Web.UI.Page
         function.AccessRulo();
         B_Admin badmin = new B_Admin();
         badmin.CheckIsLogin();
-        string Id = Request.QueryString["menu"] == null ? "" : Request.QueryString["menu"].ToString();
+        string menu = Request.QueryString["menu"] == null ? "" : Request.QueryString["menu"].ToString();
         int Duid;
-        if (Id == "del")
+        if (menu == "del")
         {
             Duid=DataConverter.CLng(Request.QueryString["id"]);
             duser.GetDeleteDuid(Duid);

@@ -25,7 +25,6 @@ public class manage_3Dmanage_Viewonline : System.Web.UI.Page
     protected DropDownList DropDownList1;
     protected HtmlForm form1;
 
-    B_Duser dull = new B_Duser();
     B_Duser duser = new B_Duser();
     B_DShowUser showu = new B_DShowUser();
     B_Dbooth booth = new B_Dbooth();
@@ -51,7 +50,7 @@ public class manage_3Dmanage_Viewonline : System.Web.UI.Page
                 }
             }
         }
-        DataTable Cll = dull.GetViewUser(1);
+        DataTable Cll = duser.GetViewUser(1);
         Page_list(Cll, "userid desc");
     }
     public string gettype(object ss)

@@ -37,8 +37,8 @@ public class manage_3Dmanage_Waremanage : System.Web.UI.Page
         function.AccessRulo();
         B_Admin badmin = new B_Admin();
         badmin.CheckIsLogin();
-        string id = Request.QueryString["menu"];
-        switch (id)
+        string menu = Request.QueryString["menu"];
+        switch (menu)
         {
             case "delete":
                 int proID = DataConverter.CLng(Request.QueryString["id"]);
@@ -102,9 +102,9 @@ public class manage_3Dmanage_Waremanage : System.Web.UI.Page
     }
     protected void souchok_Click(object sender, EventArgs e)
     {
-        string Id = souchtable.Text;
+        string souchtype = souchtable.Text;
         string key = souchkey.Text;
-        Response.Redirect("Waremanage.aspx?souchtype=" + Id+"&key="+Server.UrlEncode(key));
+        Response.Redirect("Waremanage.aspx?souchtype=" + souchtype+"&key="+Server.UrlEncode(key));
     }
     public void Page_list(DataTable Cll, string order)
     {

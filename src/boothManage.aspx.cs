@@ -30,9 +30,9 @@ public class manage_3Dmanage_boothManage : System.Web.UI.Page
         function.AccessRulo();
         B_Admin badmin = new B_Admin();
         badmin.CheckIsLogin();
-        string Id = string.IsNullOrEmpty(Request.QueryString["menu"]) ? "" : Request.QueryString["menu"].ToString();
+        string menu = string.IsNullOrEmpty(Request.QueryString["menu"]) ? "" : Request.QueryString["menu"].ToString();
         int DboothID;
-        if (Id == "del")
+        if (menu == "del")
         {
             DboothID = DataConverter.CLng(Request.QueryString["id"]);
             if (both.GetDelete(DboothID))

@@ -63,8 +63,7 @@ public partial class manage_3Dmanage_ADDUser : System.Web.UI.Page
 
                 DEmail.Text = dt.Rows[0]["DEmail"].ToString();
                 string times = dt.Rows[0]["Dexpiry"].ToString();
-                DateTime time = DateTime.MaxValue;
-                if (times == time.ToString())
+                if (times == DateTime.MaxValue.ToString())
                 {
                     Dexpiry.Text = "";
                 }

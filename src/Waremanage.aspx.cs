@@ -57,8 +57,7 @@ public class manage_3Dmanage_Waremanage : System.Web.UI.Page
             default:
                 break;
         }
-        string key = "";
-        key = DataSecurity.HtmlEncode(Request.QueryString["key"]);
+        string key = DataSecurity.HtmlEncode(Request.QueryString["key"]);
         int souchtype = DataConverter.CLng(Request.QueryString["souchtype"]);
         DataTable Cll;
         if (key == "" || key == null)
